@@ -33,7 +33,7 @@ public class ZalralioGUI : MonoBehaviour
 		StartCoroutine(LoadInterstitialAddRandom(rnd.Next(0, 5)));
 	}
 
-	void FixedUpdate()
+	void Update()
 	{
 		if (Input.GetKeyUp(KeyCode.Escape))
 		{

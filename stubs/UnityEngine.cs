@@ -66,7 +66,7 @@ namespace UnityEngine
 
 		public void SendMessage(string name)
 		{
-			GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 		}
 
 		public void StartCoroutine(IEnumerator routine) { Step(routine); }
@@ -82,7 +82,7 @@ namespace UnityEngine
 
 		public void Frame()
 		{
-			SendMessage("FixedUpdate");
+			SendMessage("Update");
 			foreach (IEnumerator routine in new List<IEnumerator>(routines.Keys))
 				if (routines[routine]-- == 0)
 					Step(routine);
