@@ -30,7 +30,7 @@ public class ZalralioGUI : MonoBehaviour
 		System.Random rnd = new System.Random();
 		// Interstitial load is delayed by a random whole number of seconds from 0 to 4; Next's
 		// upper bound is exclusive.
-		StartCoroutine(LoadInterstitialAddRandom(rnd.Next(0, 5)));
+		StartCoroutine(LoadInterstitialAdRandom(rnd.Next(0, 5)));
 	}
 
 	void Update()
@@ -87,9 +87,9 @@ public class ZalralioGUI : MonoBehaviour
 		return true;
 	}
 
-	IEnumerator LoadInterstitialAddRandom(int deley)
+	IEnumerator LoadInterstitialAdRandom(int delay)
 	{
-		yield return new WaitForSeconds(deley);
+		yield return new WaitForSeconds(delay);
 		AdmobAd.Instance().LoadInterstitialAd();
 	}
 
