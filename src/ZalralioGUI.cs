@@ -27,10 +27,9 @@ public class ZalralioGUI : MonoBehaviour
 		//Load page
 		WebView.Load(HomePage);
 
-		System.Random rnd = new System.Random();
 		// Interstitial load is delayed by a random whole number of seconds from 0 to 4; Next's
 		// upper bound is exclusive.
-		StartCoroutine(LoadInterstitialAdRandom(rnd.Next(0, 5)));
+		StartCoroutine(LoadInterstitialAdRandom(new System.Random().Next(0, 5)));
 	}
 
 	void Update()
@@ -104,9 +103,9 @@ public class ZalralioGUI : MonoBehaviour
 			// Alpha is re-read each frame; the child image takes the parent's colour, not its own.
 			backgroundColor = this.SplashScreen.GetComponent<Image>().color;
 			
-			this.SplashScreen.GetComponent<Image>().color = new Color(backgroundColor.r, backgroundColor.g, backgroundColor.b, backgroundColor.a - (Time.deltaTime));      
+			this.SplashScreen.GetComponent<Image>().color = new Color(backgroundColor.r, backgroundColor.g, backgroundColor.b, backgroundColor.a - Time.deltaTime);      
 			
-			this.SplashScreen.transform.GetChild(0).gameObject.GetComponent<Image>().color = new Color(backgroundColor.r, backgroundColor.g, backgroundColor.b, backgroundColor.a - (Time.deltaTime));
+			this.SplashScreen.transform.GetChild(0).gameObject.GetComponent<Image>().color = new Color(backgroundColor.r, backgroundColor.g, backgroundColor.b, backgroundColor.a - Time.deltaTime);
 				
 			yield return null;
 		}
